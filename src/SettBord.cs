@@ -583,7 +583,7 @@ namespace CALDAVIA
 				case 44404: name = "Mode"; break;			// авто, выкл
 				case 44405: name = "Kupr"; break;			// сек/градус
 				case 44406: name = "Tupr"; break;			// мин.
-				case 44407: name = "Thod"; break;			// сек
+				case 44407: name = "Trun"; break;			// сек
 				case 44408: name = "Tlim"; break;
 				case 44409: name = "Toff"; break;
 				case 44410: name = "Tgof"; break;

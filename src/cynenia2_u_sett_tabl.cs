@@ -202,7 +202,7 @@ namespace CALDAVIA
         ///-----------------------------------------------------------------
         public static String ModeToStr( DataRow row )
         {
-            int rMode = (int)row[3];
+            int rMode = (int)row["Mode"];
             StringBuilder sb = new StringBuilder( 32 );
             // Bit 15 is listed first, then bits 0..14, which is the order of ModsToolTipText. A
             // mode of zero gives an empty string.
