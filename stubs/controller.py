@@ -132,6 +132,7 @@ def main():
     attrs = termios.tcgetattr(fd)
     attrs[3] &= ~termios.ECHO
     termios.tcsetattr(fd, termios.TCSANOW, attrs)
+    print("ready", file=sys.stderr, flush=True)
     buf = b""
     while True:
         ready, _, _ = select.select([fd], [], [], 0.05)

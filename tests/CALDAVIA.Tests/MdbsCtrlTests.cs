@@ -15,17 +15,7 @@ namespace CALDAVIA.Tests
 
         private MdbsCtrlEventsArg Request(Action<MdbsCtrl> send, int mode = 0, int addr = 16, string port = null)
         {
-            using (Form owner = new Form())
-            {
-                IntPtr handle = owner.Handle;
-                MdbsCtrl ctrl = new MdbsCtrl(owner) { Port = port ?? Ui.Port, Bode = 115200, Tout = 1, Addr = addr, Mode = mode };
-                MdbsCtrlEventsArg done = null;
-                ctrl.MdbsCtrlEvent += (s, e) => done = e;
-                ctrl.MdbsMessEvent += (s, e) => messages.Add(e.Message);
-                send(ctrl);
-                Ui.Pump(() => done != null);
-                return done;
-            }
+            return Ui.Request(send, port ?? Ui.Port, mode, addr, messages);
         }
 
         [Theory]
@@ -59,39 +49,51 @@ namespace CALDAVIA.Tests
             Assert.Contains("исключением 2", Assert.Single(messages));
         }
 
+        /// <summary>
+        /// A device that answers one request with its check spoiled.
+        /// </summary>
+        private static void AnswerSpoiled(string path, int mode)
+        {
+            try
+            {
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+                {
+                    byte[] reply = { 16, 3, 2, 0, 1, 0, 0 };
+                    if (mode == 0)
+                    {
+                        for (int i = 0; i < 8; i++) fs.ReadByte();
+                        int crc = MdbsCtrl.Crc16(reply, 5) ^ 0xFF;
+                        reply[5] = (byte)crc;
+                        reply[6] = (byte)(crc >> 8);
+                    }
+                    else
+                    {
+                        while (fs.ReadByte() != '\n') { }
+                        reply = Encoding.ASCII.GetBytes(":1003020001" + (MdbsCtrl.Lrc(reply, 5) + 1).ToString("X2") + "\r\n");
+                    }
+                    fs.Write(reply, 0, reply.Length);
+                    fs.Flush();
+                }
+            }
+            catch (IOException)
+            {
+                // the test then sees no reply
+            }
+        }
+
         [Theory]
         [InlineData(0, "Ошибка CRC")]
         [InlineData(1, "Ошибка LRC")]
         public void CorruptedCheckIsAnError(int mode, string error)
         {
             string dir = Path.Combine(Path.GetTempPath(), "caldavia-fake-" + mode);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             Process socat = Process.Start("socat", string.Format("pty,raw,echo=0,link={0}/prog pty,raw,echo=0,link={0}/dev", dir));
             try
             {
                 Ui.Pump(() => File.Exists(dir + "/prog") && File.Exists(dir + "/dev"), 5);
-                // a device that answers once with the check spoiled
-                Thread device = new Thread(() =>
-                {
-                    using (FileStream fs = new FileStream(dir + "/dev", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
-                    {
-                        byte[] reply = { 16, 3, 2, 0, 1, 0, 0 };
-                        if (mode == 0)
-                        {
-                            for (int i = 0; i < 8; i++) fs.ReadByte();
-                            int crc = MdbsCtrl.Crc16(reply, 5) ^ 0xFF;
-                            reply[5] = (byte)crc;
-                            reply[6] = (byte)(crc >> 8);
-                        }
-                        else
-                        {
-                            while (fs.ReadByte() != '\n') { }
-                            reply = Encoding.ASCII.GetBytes(":1003020001" + (MdbsCtrl.Lrc(reply, 5) + 1).ToString("X2") + "\r\n");
-                        }
-                        fs.Write(reply, 0, reply.Length);
-                        fs.Flush();
-                    }
-                }) { IsBackground = true };
+                Thread device = new Thread(() => AnswerSpoiled(dir + "/dev", mode)) { IsBackground = true };
                 device.Start();
                 MdbsCtrlEventsArg e = Request(c => c.ReadRegs(1, ID.Curr, 1), mode, port: dir + "/prog");
                 Assert.False(e.NotError);
@@ -100,6 +102,8 @@ namespace CALDAVIA.Tests
             finally
             {
                 socat.Kill();
+                socat.WaitForExit();
+                Directory.Delete(dir, true);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -68,13 +69,39 @@ namespace CALDAVIA.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (dialog == null) return;
                 timer.Stop();
                 act(dialog);
                 dialog.DialogResult = result;
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// One request through a Modbus link of its own; failure messages go to messages.
+        /// </summary>
+        public static MdbsCtrlEventsArg Request(Action<MdbsCtrl> send, string port, int mode = 0, int addr = 16, List<string> messages = null)
+        {
+            using (Form owner = new Form())
+            {
+                IntPtr handle = owner.Handle;
+                MdbsCtrl ctrl = new MdbsCtrl(owner) { Port = port, Bode = 115200, Tout = 1, Addr = addr, Mode = mode };
+                MdbsCtrlEventsArg done = null;
+                ctrl.MdbsCtrlEvent += (s, e) => done = e;
+                if (messages != null) ctrl.MdbsMessEvent += (s, e) => messages.Add(e.Message);
+                send(ctrl);
+                Pump(() => done != null);
+                return done;
+            }
+        }
+
+        /// <summary>
+        /// The value of one register of the controller.
+        /// </summary>
+        public static int Register(string port, int reg)
+        {
+            return BELE.be2i16((byte[])Request(c => c.ReadRegs(0, reg, 1), port).AnswerObject, 0);
         }
 
         public static object Field(object obj, string name)
@@ -85,6 +112,42 @@ namespace CALDAVIA.Tests
         public static void Call(object obj, Type type, string name, params object[] args)
         {
             type.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
+        }
+    }
+
+    /// <summary>
+    /// A controller's stand-in of a test's own, on the next free /dev/ttyUSBn, for tests that
+    /// write to it or need other data.
+    /// </summary>
+    sealed class StandIn : IDisposable
+    {
+        public readonly string Port;
+        private readonly string run = Path.Combine(Path.GetTempPath(), "caldavia-" + Guid.NewGuid().ToString("N"));
+
+        public StandIn(string dataFile = null)
+        {
+            Port = Script("start " + (dataFile ?? ""));
+        }
+
+        private string Script(string args)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("bash", Ui.Root + "/stubs/standin.sh " + args)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            psi.EnvironmentVariables["CALDAVIA_RUN"] = run;
+            using (Process p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        public void Dispose()
+        {
+            Script("stop");
         }
     }
 }
