@@ -384,7 +384,7 @@ namespace CALDAVIA
             }
             catch (Exception ex)
             {
-                ShowMess("Файл не прочитан:\r\n" + ex.Message);
+                ShowMess("Файл не прочитан:\r\n" + fileName + "\r\n" + ex.Message);
                 return;
             }
             foreach (string name in new string[] { "Curr", "Sett", "Chrt", "Hrec", "Frec" })

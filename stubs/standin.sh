@@ -23,7 +23,7 @@ start)
     for _ in $(seq 50); do [ -e "$run/device" ] && [ -e "$port" ] && break; sleep 0.1; done
     python3 "$here/controller.py" "$data" "$run/device" >"$run/controller.log" 2>&1 &
     echo $! >"$run/controller.pid"
-    for _ in $(seq 50); do grep -q ready "$run/controller.log" && break; sleep 0.1; done
+    for _ in $(seq 50); do grep -qs ready "$run/controller.log" && break; sleep 0.1; done
     echo "$port"
     ;;
 stop)
