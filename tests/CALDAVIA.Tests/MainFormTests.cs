@@ -14,7 +14,7 @@ namespace CALDAVIA.Tests
                 Assert.Equal("Sett", form.settBord.Get_DataTable().TableName);
                 Assert.Equal("Hrec", form.hrecTabl.Get_DataTable().TableName);
                 Assert.Equal("Frec", form.frecTabl.Get_DataTable().TableName);
-                Assert.EndsWith("/", form.ApplPathName());
+                Assert.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString(), form.ApplPathName());
             }
         }
     }
