@@ -103,7 +103,6 @@ namespace CALDAVIA
 			this.btYes.Text = "Да";
 			this.btYes.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.btYes.UseVisualStyleBackColor = false;
-			this.btYes.Click += new System.EventHandler(this.btYes_Click);
 			// 
 			// mtbTout
 			// 

@@ -47,8 +47,6 @@ namespace CALDAVIA
 		// this string array is used as the data source for serial port speed combobox
 		public static string[] Speeds = { "115200", "19200", "9600", "2400" };
 		public static string[] Modes = { "RTU", "ASCII" };
-		// flag indiacting that Yes-button has been pressed
-		private Boolean DoValidate;
 
 		// form constructor
 		public MdbsForm(string port, int bode, int tout, int addr, int mode)
@@ -242,20 +240,15 @@ namespace CALDAVIA
 			lbAddr.ImageIndex = b ? 1 : 0;
 			return b;
 		}
-		// event handler for Yes-button
-		private void btYes_Click(object sender, EventArgs e)
-		{
-			DoValidate = true;
-		}
 		// event handler for the form close event
 		private void MdbsForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Checks run only when the close came from Yes; closing by No or the window box never
-			// validates. The flag is cleared first so an invalid attempt needs Yes again.
+			// Checks run only when the close came from Yes, whose DialogResult is set before
+			// FormClosing on Mono as on .NET; closing by No or the window box never validates. A
+			// refused close resets DialogResult, so an invalid attempt needs Yes again.
 			Boolean IsDataValid = true;
-			if (DoValidate)
+			if (DialogResult == DialogResult.Yes)
 			{
-				DoValidate = false;
 				// All four checks run, with no short-circuit, so every label icon is refreshed
 				// even after the first failure.
 				if (!Is_PortName_Valid(Get_Port())) IsDataValid = false;

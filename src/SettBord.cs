@@ -683,9 +683,9 @@ namespace CALDAVIA
 			int ivalue = ((dt.Year - 2000) << 9) | (dt.Month << 5) | dt.Day;
 			tbl[0] = (byte)(ivalue >> 8);
 			tbl[1] = (byte)(ivalue);
-			// The time word packs hour in bits 11 and up, minute in bits 5..10, and seconds/2 in
-			// bits 0..4. For example 10:30:41 gives 10*2048 + 30*32 + 20 = 21460.
-			ivalue = (dt.Hour << 11) | (dt.Minute << 5) | (dt.Second >> 1);
+			// The time word packs hour in bits 11 and up and minute in bits 5..10; bits 0..4 stay 0,
+			// as FromDateTime has them (bit 0 is the hash). For example 10:30:41 gives 10*2048 + 30*32 = 21440.
+			ivalue = (dt.Hour << 11) | (dt.Minute << 5);
 			tbl[2] = (byte)(ivalue >> 8);
 			tbl[3] = (byte)(ivalue);
 			DataRow row = dataTable.Rows[0];

@@ -5,7 +5,7 @@ It is not the device: it holds a register image and the two archive files loaded
 data file (see controller.txt for the format), answers functions 3, 6, 16 and 20 in RTU and ASCII
 (the framing of each request decides the framing of its reply), keeps what is written, answers
 exception 2 for registers or records it does not hold, and stays silent for other device addresses
-and for frames that fail their check.
+and for frames that fail their check. A clock write (function 16 from 44301) starts the minute at 0 seconds.
 
 Usage: controller.py DATAFILE DEVICE   (DEVICE: the pseudo-terminal end made by socat)
 """
@@ -81,6 +81,8 @@ class Controller:
                 return bytes([fn | 0x80, 2])
             for i in range(count):
                 self.regs[start + i] = word(pdu, 6 + 2 * i)
+            if start == 44301:
+                self.regs[44302] &= ~0x1F   # the clock keeps date, hour and minute; seconds start at 0
             return pdu[:5]
         if fn == 20 and len(pdu) >= 2 and len(pdu) == 2 + pdu[1] and pdu[1] % 7 == 0:
             out = b""

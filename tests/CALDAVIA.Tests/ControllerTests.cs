@@ -131,6 +131,9 @@ namespace CALDAVIA.Tests
                 Ui.Pump(() => (string)Sett(form)["Time"] != noTime);
                 Assert.Equal(20, Sett(form)["Toff"]);
                 Assert.Equal(20, Ui.Register(standIn.Port, 44409));
+                // the stamp keeps no seconds, so the hash bit stays clear whatever the second
+                Assert.Equal(0, Ui.Register(standIn.Port, 44402) & 0x1F);
+                Assert.Equal(0, Sett(form)["Hash"]);
                 form.Close();
             }
         }
@@ -148,7 +151,9 @@ namespace CALDAVIA.Tests
                 Ui.Click(form, "btPlay");
                 Ui.Pump(() => form.currChrt.Get_DataTable().Rows.Count == 1);
                 Ui.Click(form, "btStop");
-                Assert.Equal(CurrBord.TimeFromBytes(bytes), form.currBord.Get_DataTable().Rows[0]["Time"]);
+                // the controller keeps date, hour and minute and starts the seconds at 0
+                string sent = CurrBord.TimeFromBytes(bytes);
+                Assert.Equal(sent.Substring(0, 17) + "00", form.currBord.Get_DataTable().Rows[0]["Time"]);
                 Assert.Equal(DateTime.Now.Year, 2000 + (bytes[0] >> 1));
                 form.Close();
             }
