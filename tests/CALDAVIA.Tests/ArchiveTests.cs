@@ -61,6 +61,25 @@ namespace CALDAVIA.Tests
         }
 
         [Fact]
+        public void DeletedHourlyRowLeavesTheTable()
+        {
+            using (MainForm form = Ui.NewMainForm())
+            {
+                ReadArch(form, "btHrec");
+                // what .NET's grid does on Delete; Mono's grid raises neither event
+                DataGridView grid = (DataGridView)form.hrecTabl.Controls["gridView"];
+                DataGridViewRow row = grid.Rows[1];
+                DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(row);
+                Ui.Call(grid, typeof(DataGridView), "OnUserDeletingRow", deleting);
+                Assert.False(deleting.Cancel);
+                grid.Rows.Remove(row);
+                Ui.Call(grid, typeof(DataGridView), "OnUserDeletedRow", new DataGridViewRowEventArgs(row));
+                Assert.Equal(new[] { 2, 0, 1919, 1918, 1917 }, Column(form.hrecTabl.Get_DataTable(), "Nrec"));
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void HourlyArchiveIsNarrowedByDates()
         {
             using (MainForm form = Ui.NewMainForm())
