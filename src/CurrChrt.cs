@@ -45,6 +45,7 @@ namespace CALDAVIA
         private RectangleF ChartPA = new RectangleF();
         private List<RectangleF> LegendRect = new List<RectangleF>();
         private Point PointLegendCaptured = new Point();
+        private Point PointDown;
         /// <summary>
         /// The visible window is the half-open index range [Xmin, Xmax) into DataList.
         /// </summary>
@@ -185,6 +186,7 @@ namespace CALDAVIA
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Chart_MouseDown);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Chart_MouseUp);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Chart_KeyDown);
+            this.SizeChanged += new System.EventHandler(this.ChartControl_SizeChanged);
             this.context.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -610,8 +612,7 @@ namespace CALDAVIA
 
         private void ShiftRight()
         {
-            // The window stops one sample short of the newest reading.
-            if (Xmax < DataList.Count-1)
+            if (Xmax < DataList.Count)
             {
                 Xmin++;
                 Xmax++;
@@ -680,10 +681,10 @@ namespace CALDAVIA
                 if ((i >= StartXTick) && (cnt == 0))
                 {
                     using (Pen pen = new Pen(Color.LightGray, 1))
+                    using (StringFormat form = new StringFormat())
                     {
                         pen.DashStyle = DashStyle.Dash;
                         g.DrawLine(pen, Chart2D(i, YMax), Chart2D(i, YMin));
-                        StringFormat form = new StringFormat();
                         form.Alignment = StringAlignment.Center;
                         g.DrawString(String.Format("{0:D2}:{1:D2}:{2:D2}", cd.hh, cd.mm, cd.ss),
                                      Font, Brushes.Black, Chart2D(i, YMin), form);
@@ -701,9 +702,9 @@ namespace CALDAVIA
         private void DrawYTick(Graphics g)
         {
             using (Pen pen = new Pen(Color.LightGray, 1))
+            using (StringFormat form = new StringFormat())
             {
                 pen.DashStyle = DashStyle.Dash;
-                StringFormat form = new StringFormat();
                 form.Alignment = StringAlignment.Near;
                 for (int y = 0; y < YMax; y += YTick)
                 {
@@ -745,9 +746,9 @@ namespace CALDAVIA
                     {
                         string s = String.Format("{0:D2}:{1:D2}:{2:D2}", cd.hh, cd.mm, cd.ss);
                         using (Pen pen = new Pen(Color.DarkBlue, 1.5F))
+                        using (StringFormat form = new StringFormat())
                         {
                             pen.DashStyle = DashStyle.Dash;
-                            StringFormat form = new StringFormat();
                             form.Alignment = StringAlignment.Near;
                             g.DrawLine(pen, Chart2D(hu, YMax), Chart2D(hu, YMin));
                             pen.DashStyle = DashStyle.Solid;
@@ -867,9 +868,11 @@ namespace CALDAVIA
         /// </summary>
         private bool IsInRectLegend(Point pt)
         {
-            GraphicsPath graphPath = new GraphicsPath();
-            graphPath.AddRectangle(RectLegend);
-            return graphPath.IsVisible(pt);
+            using (GraphicsPath graphPath = new GraphicsPath())
+            {
+                graphPath.AddRectangle(RectLegend);
+                return graphPath.IsVisible(pt);
+            }
         }
 
         private void Chart_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -900,6 +903,7 @@ namespace CALDAVIA
                 {
                     Select();
                 }
+                PointDown = e.Location;
                 if (IsLegend && IsInRectLegend(e.Location))
                 {
                     IsLegendCaptured = true;
@@ -953,10 +957,10 @@ namespace CALDAVIA
             {
                 IsMarkerCaptured = false;
                 IsLegendCaptured = false;
-                if (IsLegend)
+                if (IsLegend && e.Location == PointDown)
                 {
-                    // Every left-button release on a dot toggles its curve, including the release
-                    // at the end of a legend drag.
+                    // A left-button release on a dot toggles its curve, unless it ends a drag of
+                    // the legend or the marker.
                     UpdateCheckBoxes(e.Location);
                 }
             }
@@ -1066,7 +1070,7 @@ namespace CALDAVIA
         private bool UpdateCheckBoxes(Point location)
         {
             bool flag = false;
-            GraphicsPath graphPath = new GraphicsPath();
+            using (GraphicsPath graphPath = new GraphicsPath())
             for (int i = 0; i < LegendRect.Count; i++)
             {
                 // The path gathers ellipses as the loop runs, so a point inside an earlier dot

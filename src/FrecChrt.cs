@@ -518,10 +518,10 @@ namespace CALDAVIA
                 if (x >= StartXTick && every == 0)
                 {
                     using (Pen pen = new Pen(Color.LightGray))
+                    using (StringFormat SFormat = new StringFormat())
                     {
                         pen.DashStyle = DashStyle.Dash;
                         g.DrawLine(pen, Chart2D(x, YMax), Chart2D(x, YMin));
-                        StringFormat SFormat = new StringFormat();
                         SFormat.Alignment = StringAlignment.Center;
                         g.DrawString(String.Format("{0:D2}:{1:D2}", chrt.hh, chrt.mm), Font, Brushes.Black, Chart2D(x, YMin), SFormat);
                     }
@@ -533,9 +533,9 @@ namespace CALDAVIA
         void DrawYTick(Graphics g)
         {
             using (Pen pen = new Pen(Color.LightGray))
+            using (StringFormat SFormat = new StringFormat())
             {
                 pen.DashStyle = DashStyle.Dash;
-                StringFormat SFormat = new StringFormat();
                 SFormat.Alignment = StringAlignment.Near;
                 // Grid lines are laid from zero in YTick steps, upward and then downward, so they
                 // fall on round values whatever YMin is.
@@ -572,9 +572,9 @@ namespace CALDAVIA
                 {
                     string Value = String.Format("{0:D2}:{1:D2}", v.hh, v.mm);
                     using (Pen pen = new Pen(Color.DarkBlue, 1.5f))
+                    using (StringFormat SFormat = new StringFormat())
                     {
                         pen.DashStyle = DashStyle.Dash;
-                        StringFormat SFormat = new StringFormat();
                         SFormat.Alignment = StringAlignment.Near;
                         g.DrawLine(pen, Chart2D(MarkerX, YMax), Chart2D(MarkerX, YMin));
                         pen.DashStyle = DashStyle.Solid;
@@ -621,8 +621,7 @@ namespace CALDAVIA
         const int DELTA = 3;
         /// <summary>
         /// These are the hit areas of the legend circles, rebuilt on every legend paint.
-        /// UpdateCheckBoxes uses the ones from the last paint, and the list is empty while the
-        /// legend is hidden.
+        /// UpdateCheckBoxes uses the ones from the last paint, and only while the legend is shown.
         /// </summary>
         List<RectangleF> MouseRect = new List<RectangleF>();
         float legend = 48;
@@ -692,9 +691,11 @@ namespace CALDAVIA
         }
         bool IsInRectLegend(Point pt)
         {
-            GraphicsPath path = new GraphicsPath();
-			path.AddRectangle(RectLegend);
-            return path.IsVisible(pt);
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                path.AddRectangle(RectLegend);
+                return path.IsVisible(pt);
+            }
         }
         #endregion
         #region Chart_MouseDoubleClick
@@ -725,7 +726,8 @@ namespace CALDAVIA
             {
                 if (CanSelect)
                     Select();
-                if (IsInRectLegend(e.Location))
+                PointDown = e.Location;
+                if (IsLegend && IsInRectLegend(e.Location))
                 {
                     IsLegendCaptured = true;
                     PointLegendCaptured = e.Location;
@@ -789,9 +791,10 @@ namespace CALDAVIA
             {
                 IsMarkerCaptured = false;
                 IsLegendCaptured = false;
-                // Toggling happens on release, so a click on a legend circle switches that line. A
-                // drag that ends over a circle does too.
-                UpdateCheckBoxes(e.Location);
+                // Toggling happens on release, so a click on a shown legend circle switches that
+                // line. A drag that ends over a circle does not.
+                if (IsLegend && e.Location == PointDown)
+                    UpdateCheckBoxes(e.Location);
             }
         }
         #endregion
@@ -892,7 +895,7 @@ namespace CALDAVIA
         bool UpdateCheckBoxes(Point location)
         {
             bool res = false;
-            GraphicsPath path = new GraphicsPath();
+            using (GraphicsPath path = new GraphicsPath())
             for (int i = 0; i < MouseRect.Count; i++)
             {
                 // Ellipses add up in one path. Circles already tested stay in it, so a hit on an
@@ -917,6 +920,7 @@ namespace CALDAVIA
         bool IsMarkerEnable;
         bool IsMarkerCaptured;
         PointF PointLegendCaptured = new PointF();
+        Point PointDown;
         #region Menu
         void tsZoomIn_Click(Object sender, EventArgs e)
         {

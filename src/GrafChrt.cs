@@ -324,9 +324,10 @@ namespace CALDAVIA
             }
         }
         /// <summary>
-        /// The range is half-open, so an Xmark on a shared end belongs to one piece only.
+        /// The range is half-open, so an Xmark on a shared end belongs to one piece only; the
+        /// piece that ends at the right edge Xmax holds that edge too.
         /// </summary>
-        private bool isMarkSegm(int x1, int x2) { return (x1 <= Xmark) && (Xmark < x2); }
+        private bool isMarkSegm(int x1, int x2) { return (x1 <= Xmark) && (Xmark < x2 || (Xmark == Xmax && x2 == Xmax && x1 < x2)); }
         // для отметки экстремумов
         private void DrawExtr(Graphics g)
         {
@@ -437,7 +438,7 @@ namespace CALDAVIA
             if (isOver0(y) || isOver7(y) || isOverT(y)) ov = true;
             Cursor pcr = (ov) ? Cursors.SizeNS : Cursors.Default;
             // The marker cursor wins over the vertical-drag cursor.
-            if (isOverM(x)) pcr = Cursors.SizeWE;
+            if (IsMark && isOverM(x)) pcr = Cursors.SizeWE;
             Cursor = pcr;
             int Y = YFromCoord(y);
             int X = XFromCoord(x);
@@ -451,10 +452,10 @@ namespace CALDAVIA
         {
             int x = e.X, y = e.Y;
             Xextr = x;
-            // Priority is the marker, then the upper limit, the lower limit, the top line, and
-            // finally the points. A point lying on a limit line is never grabbed. Every point
+            // Priority is the shown marker, then the upper limit, the lower limit, the top line,
+            // and finally the points. A point lying on a limit line is never grabbed. Every point
             // under the cursor is locked, so overlapping points move together.
-            if (isOverM(x)) LockXM = true;     // взялись за отметку
+            if (IsMark && isOverM(x)) LockXM = true;     // взялись за отметку
             else if (isOver0(y)) LockYY[0] = true;
             else if (isOver7(y)) LockYY[7] = true;
             else if (isOverT(y)) LockYT = true;

@@ -52,6 +52,7 @@ namespace CALDAVIA
         // захват мышкой
         private bool IsLegendCaptured;
         private Point PointLegendCaptured = new Point();
+        private Point PointDown; // где нажали
         List<RectangleF> MouseRect = new List<RectangleF>(); // box
 
         int MarkerX; // позиция по оси Х                                        
@@ -714,10 +715,10 @@ namespace CALDAVIA
                 if ((i >= StartXTick) && (nt == 0))
                 {
                     using (Pen p = new Pen(Color.LightGray, 1f))
+                    using (StringFormat strFormat = new StringFormat())
                     {
                         p.DashStyle = DashStyle.Dash;
                         g.DrawLine(p, Chart2D(i, YMax), Chart2D(i, YMin));
-                        StringFormat strFormat = new StringFormat();
                         strFormat.Alignment = StringAlignment.Center;
                         g.DrawString(String.Format("{0:D2} {1} {2:D2}ч", dd.DD, RecsTime.FromMonth(dd.MM), dd.hh),
                                 Font, Brushes.Black, Chart2D(i, YMin), strFormat);
@@ -731,9 +732,9 @@ namespace CALDAVIA
         private void DrawYTick(Graphics g)
         {
             using (Pen p = new Pen(Color.LightGray, 1f))
+            using (StringFormat strFormat = new StringFormat())
             {
                 p.DashStyle = DashStyle.Dash;
-                StringFormat strFormat = new StringFormat();
                 strFormat.Alignment = StringAlignment.Near;
                 int y;
                 // Grid lines are placed at multiples of YTick counted from 0 in both directions,
@@ -775,9 +776,9 @@ namespace CALDAVIA
                 {   // подпись - время
                     string strXY = String.Format("{0:D2} {1} {2:D2}ч", dd.DD, RecsTime.FromMonth(dd.MM), dd.hh);
                     using (Pen p = new Pen(Color.DarkBlue, 1.5f))
+                    using (StringFormat strFormat = new StringFormat())
                     {
                         p.DashStyle = DashStyle.Dash;
-                        StringFormat strFormat = new StringFormat();
                         strFormat.Alignment = StringAlignment.Near;
                         g.DrawLine(p, Chart2D(MarkerX, YMax), Chart2D(MarkerX, YMin));
                         p.DashStyle = DashStyle.Solid;
@@ -886,9 +887,11 @@ namespace CALDAVIA
 
         private bool IsInRectLegend(Point pt)
         {
-            GraphicsPath p = new GraphicsPath();
-            p.AddRectangle(RectLegend);
-            return p.IsVisible(pt);
+            using (GraphicsPath p = new GraphicsPath())
+            {
+                p.AddRectangle(RectLegend);
+                return p.IsVisible(pt);
+            }
         }
 
         // переключить маркер Marker - вкл. - выкл.,
@@ -917,9 +920,10 @@ namespace CALDAVIA
                 // Taking focus here makes the key handlers on this chart receive the arrows and
                 // +/-.
                 if (CanSelect) { Select(); } // если в группе - то устанавливаем select на этот компонент чтоб не дублировать график выделения в остальные
-                // A press inside the legend captures it for dragging, and then the marker is not
-                // tested.
-                if (IsInRectLegend(e.Location)) { IsLegendCaptured = true; PointLegendCaptured = e.Location; }
+                // A press inside the shown legend captures it for dragging, and then the marker is
+                // not tested.
+                PointDown = e.Location;
+                if (IsLegend && IsInRectLegend(e.Location)) { IsLegendCaptured = true; PointLegendCaptured = e.Location; }
                 // если не захватыт базы легенды - то
                 else if (IsMarkerEnable) // если доведены до маркера - то // отличие в том что начинается с 1,0 - там 0,5
                 {
@@ -972,9 +976,8 @@ namespace CALDAVIA
             {
                 IsMarkerCaptured = false;
                 IsLegendCaptured = false;
-                // A release over a legend circle toggles that series. This runs on every left
-                // release, including the end of a legend drag.
-                UpdateCheckBoxes(e.Location);
+                // A release over a shown legend circle toggles that series, unless it ends a drag.
+                if (IsLegend && e.Location == PointDown) { UpdateCheckBoxes(e.Location); }
             }
         }
 
@@ -1052,7 +1055,7 @@ namespace CALDAVIA
         private bool UpdateCheckBoxes(Point location)
         {
             bool r = false;
-            GraphicsPath gp = new GraphicsPath();
+            using (GraphicsPath gp = new GraphicsPath())
             for (int i = 0; i < MouseRect.Count; i++)
             {
                 gp.AddEllipse(MouseRect[i]);

@@ -153,6 +153,7 @@ namespace CALDAVIA
 		private void ClearView()
 		{
 			UpdateTime(null, null, null);
+			lbTime.Text = null;
 			lbConf.Text = null;
 			lbSett.Text = null;
 			lbTemp.Text = null;
@@ -867,7 +868,7 @@ namespace CALDAVIA
 			tivalue = row["Mdbs"] as int?;
 			if (tivalue.HasValue) sb.AppendLine(" -Режим Modbus:                   " + MdbsToString(tivalue.Value));
 			// The pause is listed only for Modbus mode 0 (RTU).
-			if (tivalue.Value == 0)
+			if (tivalue == 0)
 			{
 				tivalue = row["Tout"] as int?;
 				if (tivalue.HasValue) sb.AppendLine(" -Допустимая пауза, сек:          " + ValuToString(tivalue.Value));

@@ -312,8 +312,9 @@ namespace CALDAVIA
             switch (Reg)
             {
                 case 44408://Tогр
-                    // For "СО" the limit temperature leaves off by jumping to Min, since -64+1
-                    // would still be below range.
+                case 44418://t min
+                    // For "СО" the limit temperature and the graph minimum leave off by jumping to
+                    // Min, since -64+1 would still be below range.
                     if (sCon == "СО" && val < min)
                     {
                         val = min;

@@ -316,6 +316,7 @@ namespace CALDAVIA
                     // first, which also resets DT.
                     From_DataTable( newTable );
                 }
+                zoneForm.Dispose();
             }
         }
         ///-----------------------------------------------------------------
@@ -361,7 +362,7 @@ namespace CALDAVIA
             ExclClas exlClas = new ExclClas();
             exlClas.OpenExcel();
             object wsheet = exlClas.OpenNewWorkSheet();
-            if( wsheet == null ) return false;
+            if( wsheet == null ) { exlClas.CloseExcel(); return false; }
 
             try
             {

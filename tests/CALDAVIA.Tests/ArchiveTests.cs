@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,6 +32,29 @@ namespace CALDAVIA.Tests
             return ((ICollection)Ui.Field(chart, "DataList")).Count;
         }
 
+        /// <summary>
+        /// With the legend hidden from the menu, a click where its first circle was switches no
+        /// curve, and a press there takes the marker under it.
+        /// </summary>
+        private static void HiddenLegendTakesNoClick(MainForm form, Control chart, int tab)
+        {
+            ((TabControl)form.Controls.Find("tcMain", true)[0]).SelectedIndex = tab;
+            chart.Refresh();
+            RectangleF legend = (RectangleF)Ui.Field(chart, "RectLegend");
+            Func<float, float, MouseEventArgs> at = (x, y) => new MouseEventArgs(MouseButtons.Left, 1, (int)x, (int)y, 0);
+            Ui.Call(chart, typeof(Control), "OnMouseDoubleClick", at(legend.X + 8, legend.Bottom + 20));
+            chart.ContextMenuStrip.Items["toolStripMenuItem7"].PerformClick();
+            int chk = (int)chart.GetType().GetMethod("GetChrtChk").Invoke(chart, null);
+            Ui.Call(chart, typeof(Control), "OnMouseDown", at(legend.X + 8, legend.Y + 8));
+            Ui.Call(chart, typeof(Control), "OnMouseUp", at(legend.X + 8, legend.Y + 8));
+            Assert.Equal(chk, chart.GetType().GetMethod("GetChrtChk").Invoke(chart, null));
+            RectangleF area = (RectangleF)Ui.Field(chart, "ChartPA");
+            Ui.Call(chart, typeof(Control), "OnMouseDown", at(legend.X + 8, legend.Y + 8));
+            Ui.Call(chart, typeof(Control), "OnMouseMove", at(area.X + area.Width * 0.6f, legend.Y + 8));
+            Ui.Call(chart, typeof(Control), "OnMouseUp", at(area.X + area.Width * 0.6f, legend.Y + 8));
+            Assert.True((int)Ui.Field(chart, "MarkerX") > (int)Ui.Field(chart, "Xmin"));
+        }
+
         [Fact]
         public void HourlyArchiveIsReadNewestFirstAroundTheRing()
         {
@@ -41,6 +65,7 @@ namespace CALDAVIA.Tests
                 Assert.Equal(new[] { 2, 1, 0, 1919, 1918, 1917 }, Column(form.hrecTabl.Get_DataTable(), "Nrec"));
                 Assert.Equal("13-12-2026 10:00:00", HrecTabl.DateToStr(form.hrecTabl.Get_DataTable().Rows[0]));
                 Assert.Equal(6, ChartPoints(form.hrecChrt));
+                HiddenLegendTakesNoClick(form, form.hrecChrt, 2);
                 form.Close();
             }
         }
@@ -56,6 +81,7 @@ namespace CALDAVIA.Tests
                 // the modes column shows the Mode word, not the set point beside it
                 DataGridView grid = (DataGridView)form.frecTabl.Controls["gridView"];
                 Assert.Equal("АВТО ОТКР ", grid.Rows[0].Cells[2].Value);
+                HiddenLegendTakesNoClick(form, form.frecChrt, 3);
                 form.Close();
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -86,6 +87,19 @@ namespace CALDAVIA.Tests
                 Ui.Call(lbKupr, typeof(Control), "OnDoubleClick", EventArgs.Empty);
                 Ui.Pump(() => 12.Equals(Sett(form)["Kupr"]));
                 Assert.Equal(12, Ui.Register(standIn.Port, 44405));
+
+                // the graph minimum stepped down to off and up again comes back at its minimum
+                Control lbTgmn = form.settBord.Controls.Find("lbTgmn", true)[0];
+                Ui.Answer<SettForm>(sf =>
+                {
+                    sf.Val = 10;
+                    Ui.Call(sf.Controls.Find("btDown", true)[0], typeof(Button), "OnClick", EventArgs.Empty);
+                    Ui.Call(sf.Controls.Find("btUp", true)[0], typeof(Button), "OnClick", EventArgs.Empty);
+                });
+                Ui.Call(lbTgmn, typeof(Control), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                Ui.Call(lbTgmn, typeof(Control), "OnDoubleClick", EventArgs.Empty);
+                Ui.Pump(() => !35.Equals(Sett(form)["Tgmn"]));
+                Assert.Equal(10, Sett(form)["Tgmn"]);
                 form.Close();
             }
         }
@@ -97,9 +111,27 @@ namespace CALDAVIA.Tests
             using (MainForm form = Ui.NewMainForm(port: standIn.Port))
             {
                 ReadSett(form);
-                Ui.Answer<GrafForm>(gf => ((GrafChrt)Ui.Field(gf, "Graf")).YY[1] = 9000);
+                object ymark = null;
+                Ui.Answer<GrafForm>(gf =>
+                {
+                    GrafChrt graf = (GrafChrt)Ui.Field(gf, "Graf");
+                    graf.YY[1] = 9000;
+                    graf.Refresh();
+                    // the marker opens at the right edge, where the curve runs along the minimum
+                    ymark = Ui.Field(graf, "Ymark");
+                    // hidden by a double click, it leaves the maximum's line there to the pointer
+                    RectangleF area = (RectangleF)Ui.Field(graf, "PlotArea");
+                    Func<int, MouseEventArgs> at = t => new MouseEventArgs(MouseButtons.Left, 1, (int)area.Right - 2,
+                        (int)(area.Bottom - (t - graf.Ymin) * (float)Ui.Field(graf, "DYmax")), 0);
+                    Ui.Call(graf, typeof(Control), "OnMouseDoubleClick", at(5000));
+                    Ui.Call(graf, typeof(Control), "OnMouseDown", at(8500));
+                    Ui.Call(graf, typeof(Control), "OnMouseMove", at(9550));
+                    Ui.Call(graf, typeof(Control), "OnMouseUp", at(9550));
+                });
                 Ui.Call(form.settBord.Controls.Find("btGrfT", true)[0], typeof(Button), "OnClick", EventArgs.Empty);
                 Ui.Pump(() => 90.Equals(Sett(form)["Tgr1"]));
+                Assert.Equal(3500, ymark);
+                Assert.Equal(95, Sett(form)["Tgmx"]);
                 Assert.Equal(73, Sett(form)["Tgr2"]);
                 Assert.Equal(90, Ui.Register(standIn.Port, 44412));
                 form.Close();

@@ -53,6 +53,23 @@ namespace CALDAVIA.Tests
             File.Delete(file);
         }
 
+        [Fact]
+        public void FileWithoutSettingsShowsNone()
+        {
+            string file = Path.GetTempFileName();
+            using (MainForm form = Ui.NewMainForm())
+            {
+                form.SaveData(file);
+                Ui.Click(form, "btSett");
+                Ui.Pump(() => form.settBord.Get_DataTable().Rows[0]["Kupr"] is int);
+                form.OpenData(file);
+                Assert.Equal("", form.settBord.Controls.Find("lbTime", true)[0].Text);
+                Assert.DoesNotContain("Modbus", form.settBord.TextParam());
+                form.Close();
+            }
+            File.Delete(file);
+        }
+
         [Theory]
         [InlineData("не XML")]
         [InlineData("<CALDAVIA><Sett Kupr=\"5\" /></CALDAVIA>")]
