@@ -17,7 +17,7 @@ namespace CALDAVIA.Tests
             return form.settBord.Get_DataTable().Rows[0];
         }
 
-        private static void ReadSett(MainForm form)
+        internal static void ReadSett(MainForm form)
         {
             Ui.Click(form, "btSett");
             Ui.Pump(() => Sett(form)["Kupr"] is int);

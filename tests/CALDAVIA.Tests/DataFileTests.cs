@@ -60,8 +60,7 @@ namespace CALDAVIA.Tests
             using (MainForm form = Ui.NewMainForm())
             {
                 form.SaveData(file);
-                Ui.Click(form, "btSett");
-                Ui.Pump(() => form.settBord.Get_DataTable().Rows[0]["Kupr"] is int);
+                ControllerTests.ReadSett(form);
                 form.OpenData(file);
                 Assert.Equal("", form.settBord.Controls.Find("lbTime", true)[0].Text);
                 Assert.DoesNotContain("Modbus", form.settBord.TextParam());
@@ -79,8 +78,7 @@ namespace CALDAVIA.Tests
             File.WriteAllText(file, text);
             using (MainForm form = Ui.NewMainForm())
             {
-                Ui.Click(form, "btSett");
-                Ui.Pump(() => form.settBord.Get_DataTable().Rows[0]["Kupr"] is int);
+                ControllerTests.ReadSett(form);
                 string[] before = Rows(form);
                 string mess = null;
                 Ui.Answer<MessForm>(mf => mess = mf.Controls["lbMess"].Text, System.Windows.Forms.DialogResult.Cancel);
