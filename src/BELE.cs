@@ -28,7 +28,7 @@ namespace CALDAVIA
         internal static UInt16 le2u16(byte[] bb, int a)
         {
             UInt16 u = 0;
-            u |= (UInt16)bb[a++];
+            u |= bb[a++];
             u |= (UInt16)(bb[a] << 8);
             return u;
         }
@@ -41,7 +41,7 @@ namespace CALDAVIA
             u |= (UInt32)(bb[i]) << 24;
             u |= (UInt32)(bb[i + 1]) << 16;
             u |= (UInt32)(bb[i + 2]) << 8;
-            u |= (UInt32)(bb[i + 3]);
+            u |= bb[i + 3];
             return u;
         }
         internal static Int32 be2i32(byte[] bb, int i)
@@ -50,13 +50,13 @@ namespace CALDAVIA
             u |= (UInt32)(bb[i]) << 24;
             u |= (UInt32)(bb[i + 1]) << 16;
             u |= (UInt32)(bb[i + 2]) << 8;
-            u |= (UInt32)(bb[i + 3]);
+            u |= bb[i + 3];
             return (Int32)u;
         }
         internal static UInt32 le2u32(byte[] bb, int i)
         {
             UInt32 u = 0;
-            u |= ((UInt32)bb[i++]);
+            u |= bb[i++];
             u |= ((UInt32)bb[i++] << 8);
             u |= ((UInt32)bb[i++] << 16);
             u |= ((UInt32)bb[i] << 24);
@@ -69,17 +69,17 @@ namespace CALDAVIA
         internal static Int32 le2i32(byte[] bb, int i)
         {
             Int32 u = 0;
-            u |= (Int32)bb[i++];
-            u |= ((Int32)bb[i++] << 8);
-            u |= ((Int32)bb[i++] << 16);
-            u |= ((Int32)bb[i] << 24);
+            u |= bb[i++];
+            u |= (bb[i++] << 8);
+            u |= (bb[i++] << 16);
+            u |= (bb[i] << 24);
             return u;
         }
         internal static Int16 le2i16(byte[] bb, int a)
         {
             Int32 u = 0;
-            u |= (Int32)bb[a++];
-            u |= ((Int32)bb[a] << 8);
+            u |= bb[a++];
+            u |= (bb[a] << 8);
             return (Int16)u;
         }
         /// <summary>

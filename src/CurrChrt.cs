@@ -215,7 +215,7 @@ namespace CALDAVIA
             int bit = 1;
             for (int i = 0; i < 4; i++)
             {
-                chkBoxs[i] = (0 == (chk & bit)) ? false : true;
+                chkBoxs[i] = (chk & bit) != 0;
                 bit <<= 1;
             }
         }
@@ -917,7 +917,7 @@ namespace CALDAVIA
                     // The marker is grabbed when the click lies within 1/64 of the plot width of
                     // it.
                     IsMarkerCaptured = 
-                        Math.Abs(di - dj) < 0.015625F ? true : false;
+                        Math.Abs(di - dj) < 0.015625F;
                 }
             }
         }

@@ -70,7 +70,7 @@ namespace CALDAVIA
             int msk = 1;
             for (int i = 0; i < 4; i++)
             {
-                chkBoxs[i] = (0 == (chk & msk)) ? false : true;
+                chkBoxs[i] = (chk & msk) != 0;
                 msk <<= 1;
             }
         }
@@ -742,7 +742,7 @@ namespace CALDAVIA
                         float TT = ((float)(MarkerX - Xmin)) / SC;
                         // The marker is caught when the click is within 1/64 of the plot width of
                         // it.
-                        IsMarkerCaptured = Math.Abs(PP - TT) < 0.015625f ? true : false;
+                        IsMarkerCaptured = Math.Abs(PP - TT) < 0.015625f;
                     }
                     #endregion
                 }

@@ -391,8 +391,7 @@ namespace CALDAVIA
         {
             PointF p = Coord2D(XX[n], YY[n]);
             int mX = (int)(p.X), mY = (int)(p.Y);
-            bool rez = ((mY + dYone) > y) && (y > (mY - dYone)) && ((mX + dXone) > x) && (x > (mX - dXone));
-            return rez;
+            return ((mY + dYone) > y) && (y > (mY - dYone)) && ((mX + dXone) > x) && (x > (mX - dXone));
         }
         private bool isOverM(int x) { int X = (int)(Coord2D(Xmark, 0).X); return (X + dXone > x) && (x > X - dXone); }
 

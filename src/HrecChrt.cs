@@ -527,7 +527,7 @@ namespace CALDAVIA
             {
                 // Only the low 8 bits of chk are read. The caller must redraw, and the Y limits
                 // are not recomputed here.
-                chkBoxs[i] = (0 == (chk & f)) ? false : true;
+                chkBoxs[i] = (chk & f) != 0;
                 f <<= 1;
             }
         }
@@ -929,10 +929,10 @@ namespace CALDAVIA
                 {
                     float x = e.Location.X - ChartPA.X;
                     float f1 = x / ChartPA.Width;  // середина равно (Xmax - Xmin + 1)* 1/2 + Xmin - для f2 вместо 0.5 - поругавл  
-                    float f2 = (float)(MarkerX - Xmin) / ((float)(SC));
+                    float f2 = (float)(MarkerX - Xmin) / SC;
                     // The marker is grabbed only if the press is within 1/64 of the plot width
                     // from it, compared as fractions of the width.
-                    IsMarkerCaptured = (Math.Abs(f1 - f2) < 1.0f / 64.0f) ? true : false; // примерно равно захват
+                    IsMarkerCaptured = Math.Abs(f1 - f2) < 1.0f / 64.0f; // примерно равно захват
                 }
             }
         }

@@ -236,7 +236,6 @@ namespace CALDAVIA
 				gbGraf.Visible = false;
 			}
 			int? tivalue;
-			tivalue = default(int?);
 			tivalue = row["Mode"] as int?;
 			if (tivalue.HasValue)
 			{
@@ -366,7 +365,6 @@ namespace CALDAVIA
 			int limt5 = 0;
 			int limt6 = 0;
 			int? tivalue;
-			tivalue = default(int?);
 			tivalue = row["Tgr1"] as int?;
 			if (tivalue.HasValue)
 			{
@@ -552,8 +550,7 @@ namespace CALDAVIA
 			// both tables. Registers outside 44401..44426 throw IndexOutOfRange.
 			reg -= 44401;
 			// Any configuration string other than "ГВ", including null, selects the heating table.
-			int ivalue = (sConf == "ГВ") ? DefaultTableHotw[reg] : DefaultTableHeat[reg];
-			return ivalue;
+			return (sConf == "ГВ") ? DefaultTableHotw[reg] : DefaultTableHeat[reg];
 		}
 		internal static byte[] DefaultBytes(String sConf)
 		{
@@ -694,99 +691,99 @@ namespace CALDAVIA
 			tivalue = row["Conf"] as int?;
 			// Each missing value falls back to the default for the given configuration. Words
 			// follow register order 44403..44426 at byte offsets 4..51.
-			ivalue = tivalue.HasValue ? (row["Conf"] as int?).Value : DefaultValue(44403, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44403, sConf);
 			tbl[4] = (byte)(ivalue >> 8);
 			tbl[5] = (byte)(ivalue);
 			tivalue = row["Mode"] as int?;
-			ivalue = tivalue.HasValue ? (row["Mode"] as int?).Value : DefaultValue(44404, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44404, sConf);
 			tbl[6] = (byte)(ivalue >> 8);
 			tbl[7] = (byte)(ivalue);
 			tivalue = row["Kupr"] as int?;
-			ivalue = tivalue.HasValue ? (row["Kupr"] as int?).Value : DefaultValue(44405, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44405, sConf);
 			tbl[8] = (byte)(ivalue >> 8);
 			tbl[9] = (byte)(ivalue);
 			tivalue = row["Tupr"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tupr"] as int?).Value : DefaultValue(44406, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44406, sConf);
 			tbl[10] = (byte)(ivalue >> 8);
 			tbl[11] = (byte)(ivalue);
 			tivalue = row["Trun"] as int?;
-			ivalue = tivalue.HasValue ? (row["Trun"] as int?).Value : DefaultValue(44407, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44407, sConf);
 			tbl[12] = (byte)(ivalue >> 8);
 			tbl[13] = (byte)(ivalue);
 			tivalue = row["Tlim"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tlim"] as int?).Value : DefaultValue(44408, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44408, sConf);
 			tbl[14] = (byte)(ivalue >> 8);
 			tbl[15] = (byte)(ivalue);
 			tivalue = row["Toff"] as int?;
-			ivalue = tivalue.HasValue ? (row["Toff"] as int?).Value : DefaultValue(44409, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44409, sConf);
 			tbl[16] = (byte)(ivalue >> 8);
 			tbl[17] = (byte)(ivalue);
 			tivalue = row["Tgof"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgof"] as int?).Value : DefaultValue(44410, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44410, sConf);
 			tbl[18] = (byte)(ivalue >> 8);
 			tbl[19] = (byte)(ivalue);
 			tivalue = row["Tgmx"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgmx"] as int?).Value : DefaultValue(44411, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44411, sConf);
 			tbl[20] = (byte)(ivalue >> 8);
 			tbl[21] = (byte)(ivalue);
 			tivalue = row["Tgr1"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgr1"] as int?).Value : DefaultValue(44412, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44412, sConf);
 			tbl[22] = (byte)(ivalue >> 8);
 			tbl[23] = (byte)(ivalue);
 			tivalue = row["Tgr2"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgr2"] as int?).Value : DefaultValue(44413, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44413, sConf);
 			tbl[24] = (byte)(ivalue >> 8);
 			tbl[25] = (byte)(ivalue);
 			tivalue = row["Tgr3"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgr3"] as int?).Value : DefaultValue(44414, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44414, sConf);
 			tbl[26] = (byte)(ivalue >> 8);
 			tbl[27] = (byte)(ivalue);
 			tivalue = row["Tgr4"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgr4"] as int?).Value : DefaultValue(44415, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44415, sConf);
 			tbl[28] = (byte)(ivalue >> 8);
 			tbl[29] = (byte)(ivalue);
 			tivalue = row["Tgr5"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgr5"] as int?).Value : DefaultValue(44416, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44416, sConf);
 			tbl[30] = (byte)(ivalue >> 8);
 			tbl[31] = (byte)(ivalue);
 			tivalue = row["Tgr6"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgr6"] as int?).Value : DefaultValue(44417, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44417, sConf);
 			tbl[32] = (byte)(ivalue >> 8);
 			tbl[33] = (byte)(ivalue);
 			tivalue = row["Tgmn"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tgmn"] as int?).Value : DefaultValue(44418, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44418, sConf);
 			tbl[34] = (byte)(ivalue >> 8);
 			tbl[35] = (byte)(ivalue);
 			tivalue = row["Tmax"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tmax"] as int?).Value : DefaultValue(44419, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44419, sConf);
 			tbl[36] = (byte)(ivalue >> 8);
 			tbl[37] = (byte)(ivalue);
 			tivalue = row["Tmin"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tmin"] as int?).Value : DefaultValue(44420, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44420, sConf);
 			tbl[38] = (byte)(ivalue >> 8);
 			tbl[39] = (byte)(ivalue);
 			tivalue = row["T1of"] as int?;
-			ivalue = tivalue.HasValue ? (row["T1of"] as int?).Value : DefaultValue(44421, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44421, sConf);
 			tbl[40] = (byte)(ivalue >> 8);
 			tbl[41] = (byte)(ivalue);
 			tivalue = row["T2of"] as int?;
-			ivalue = tivalue.HasValue ? (row["T2of"] as int?).Value : DefaultValue(44422, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44422, sConf);
 			tbl[42] = (byte)(ivalue >> 8);
 			tbl[43] = (byte)(ivalue);
 			tivalue = row["Addr"] as int?;
-			ivalue = tivalue.HasValue ? (row["Addr"] as int?).Value : DefaultValue(44423, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44423, sConf);
 			tbl[44] = (byte)(ivalue >> 8);
 			tbl[45] = (byte)(ivalue);
 			tivalue = row["Bode"] as int?;
-			ivalue = tivalue.HasValue ? (row["Bode"] as int?).Value : DefaultValue(44424, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44424, sConf);
 			tbl[46] = (byte)(ivalue >> 8);
 			tbl[47] = (byte)(ivalue);
 			tivalue = row["Mdbs"] as int?;
-			ivalue = tivalue.HasValue ? (row["Mdbs"] as int?).Value : DefaultValue(44425, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44425, sConf);
 			tbl[48] = (byte)(ivalue >> 8);
 			tbl[49] = (byte)(ivalue);
 			tivalue = row["Tout"] as int?;
-			ivalue = tivalue.HasValue ? (row["Tout"] as int?).Value : DefaultValue(44426, sConf);
+			ivalue = tivalue.HasValue ? tivalue.Value : DefaultValue(44426, sConf);
 			tbl[50] = (byte)(ivalue >> 8);
 			tbl[51] = (byte)(ivalue);
 			return tbl;
@@ -796,7 +793,6 @@ namespace CALDAVIA
 			StringBuilder sb = new StringBuilder();
 			DataRow row = dataTable.Rows[0];
 			int? tivalue;
-			tivalue = default(int?);
 			tivalue = row["Conf"] as int?;
 			if (!tivalue.HasValue) return "Параметры не определены.";
 			// limt is true for hot water. It switches the Tupr unit and Tlim wording and leaves
