@@ -191,8 +191,8 @@ namespace CALDAVIA {
 			tmp |= bbb[3];
 			// Packed record timestamp in bytes 0..3, big-endian: bits 0-4 hold seconds/2, 5-10
 			// minute, 11-15 hour, 16-20 day, 21-24 month, 25 and up years since 2000. Example: tmp
-			// = 0x34A16A5E gives 01-05-2026 13:18:60? no; seconds are (0x1E)*2 = 60 only if the
-			// low field is 30, so field values are shown as stored without range checks.
+			// = 0x34A16A5C gives 01-05-2026 13:18:56. Fields are shown as stored, without range
+			// checks, so a low field of 30 shows as 60 seconds.
 			return string.Format("{0:D2}-{1:D2}-{2:D4} {3:D2}:{4:D2}:{5:D2}"
 				,(tmp>>16) & 0x1F	//дата
 				,(tmp>>21) & 0x0F	//месяц
