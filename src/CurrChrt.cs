@@ -389,10 +389,9 @@ namespace CALDAVIA
             }
             int dY = 10;
             int cnd = XMAX - XMIN;
-            // MarginB is 20 here, which is used as a step size and not as a margin.
             if (cnd <= 200)
             {
-                dY = MarginB;
+                dY = 20;
             }
             else if (cnd <= 500)
             {
@@ -440,7 +439,7 @@ namespace CALDAVIA
             int secTk=0;
             int minTk=0;
             int chrTk=0;
-            if (SC <= MarginB)
+            if (SC <= 20)
             {
                 secTk = 2;
             }
@@ -454,8 +453,7 @@ namespace CALDAVIA
             }
             else if (SC <= 120)
             {
-                // MarginB gives 20 here as well, used as a count of seconds or minutes.
-                secTk = MarginB;
+                secTk = 20;
             }
             else if (SC <= 240)
             {
@@ -483,7 +481,7 @@ namespace CALDAVIA
             }
             else if (SC <= 7200)
             {
-                minTk = MarginB;
+                minTk = 20;
             }
             else if (SC <= 10800)
             {
@@ -1010,28 +1008,26 @@ namespace CALDAVIA
                 }
                 Invalidate();
             }
-            // Raw key codes are used here. 107 and 187 are keypad and main-row plus, 109 and 189
-            // are the two minus keys, and 37 and 39 are the left and right arrows.
             switch (e.KeyValue)
             {
-                case 107: case 187://+
+                case (int)Keys.Add: case (int)Keys.Oemplus:
                     ZoomIn();
                     break;
-                case 109://- subtract
-                case 189:// -
+                case (int)Keys.Subtract:
+                case (int)Keys.OemMinus:
                     ZoomOut();
                     break;
-                case 37://<-
+                case (int)Keys.Left:
                     ShiftLeft();
                     break;
-                case 39://->
+                case (int)Keys.Right:
                     ShiftRight();
                     break;
-                case 38://^
+                case (int)Keys.Up:
                     break;
-                case 108:
+                case (int)Keys.Separator:
                     break;
-                case 188: //<
+                case (int)Keys.Oemcomma:
                     break;
             }
             if (e.KeyCode == Keys.Return)//Enter

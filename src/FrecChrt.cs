@@ -175,19 +175,19 @@ namespace CALDAVIA
             // The grid step grows with the spread of values, and one step of padding goes above
             // and below. For example, y=2000 and Y=4500 give delta 2500, a step of 200 and an axis
             // from 1800 to 4700.
-            int grigX = 1000;
+            int step = 1000;
             int delta = Y - y;
             if (delta <= 1000)
-                grigX = 100;
+                step = 100;
             else if (delta <= 3000)
-                grigX = 200;
+                step = 200;
             else if (delta <= 5000)
-                grigX = 500;
+                step = 500;
             else
-                grigX = 1000;
-            YMin = y - grigX;
-            YMax = Y + grigX;
-            YTick = grigX;
+                step = 1000;
+            YMin = y - step;
+            YMax = Y + step;
+            YTick = step;
         }
         int StartXTick;
         int EveryXTick;
@@ -848,28 +848,28 @@ namespace CALDAVIA
                 Invalidate();
             } //if
             #endregion
-            // 187/107 and 189/109 are the main-keyboard and keypad plus and minus. Left and Right
-            // pan the view as well as any marker handling above.
+            // Plus and minus on the main keyboard and the keypad zoom. Left and Right pan the view
+            // as well as any marker handling above.
             switch (e.KeyValue)
             {
-                case 187: //VK_ADD:
-                case 107:
+                case (int)Keys.Oemplus:
+                case (int)Keys.Add:
                     ZoomIn();
                     break;
-                case 189: //VK_SUBTRACT:
-                case 109:
+                case (int)Keys.OemMinus:
+                case (int)Keys.Subtract:
                     ZoomOut();
                     break;
-                case 37://VK_LEFT:
+                case (int)Keys.Left:
                     ShiftLeft();
                     break;
-                case 39://VK_RIGHT:
+                case (int)Keys.Right:
                     ShiftRight();
                     break;
-                case 38://VK_UP:
+                case (int)Keys.Up:
                     break;
-                case 188://VK_OEM_COMMA:	// ","
-                case 108://VK_DECIMAL:		// ","
+                case (int)Keys.Oemcomma:
+                case (int)Keys.Separator:
                     break;
             }
             if (e.KeyCode == Keys.Return)

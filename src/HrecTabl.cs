@@ -340,8 +340,8 @@ namespace CALDAVIA
                     // the search is reported in a message box.
                     for( int j = 0; j < NRECS; j++ )
                     {
-                        DataRow trow2 = dataTable.Rows[j];
-                        if( (int)trow2[0] == nr )
+                        DataRow row = dataTable.Rows[j];
+                        if( (int)row[0] == nr )
                         {
                             dataTable.Rows.RemoveAt( j );
                             break;

@@ -495,7 +495,7 @@ namespace CALDAVIA
 			int? tivalue = dataTable.Rows[0]["Trun"] as int?;
 			if (tivalue.HasValue) return tivalue.Value;
 			// When Trun has not been read, the default for the current configuration is used.
-			return DefaultValue(44407, Get_Conf());
+			return DefaultValue(ID.Trun, Get_Conf());
 		}
 		// конвертер dt -> string
 		public static string FromDateTimeStamp(int dt)
@@ -548,7 +548,7 @@ namespace CALDAVIA
 		{
 			// Register 44401 is table index 0, so 44407 maps to index 6 (Trun), which is 60 in
 			// both tables. Registers outside 44401..44426 throw IndexOutOfRange.
-			reg -= 44401;
+			reg -= ID.Sett;
 			// Any configuration string other than "ГВ", including null, selects the heating table.
 			return (sConf == "ГВ") ? DefaultTableHotw[reg] : DefaultTableHeat[reg];
 		}
@@ -663,13 +663,13 @@ namespace CALDAVIA
 				gf.GetYYData(ref yy);
 				// Eighteen bytes cover nine registers starting at 44410. Bytes 0..1 stay zero, so
 				// the offset is written as 0 because it is already included in the points.
-				byte[] _bbb = new byte[18];
+				byte[] bytes = new byte[18];
 				for (int i = 0; i < 8; i++)
 				{
-					_bbb[(i + 1) << 1] = (byte)(yy[i] >> 8);
-					_bbb[((i + 1) << 1) + 1] = (byte)yy[i];
+					bytes[(i + 1) << 1] = (byte)(yy[i] >> 8);
+					bytes[((i + 1) << 1) + 1] = (byte)yy[i];
 				}
-				mainForm.SetMultiply(44410, _bbb);
+				mainForm.SetMultiply(44410, bytes);
 			}
 		}
 		internal byte[] TableBytes(String sConf)
