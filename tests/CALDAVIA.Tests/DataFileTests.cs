@@ -32,10 +32,9 @@ namespace CALDAVIA.Tests
                 Ui.Click(form, "btPlay");
                 Ui.Pump(() => form.currChrt.Get_DataTable().Rows.Count == 1);
                 Ui.Click(form, "btStop");
-                Ui.Click(form, "btSett");
+                ControllerTests.ReadSett(form);
                 ArchiveTests.ReadArch(form, "btHrec");
                 ArchiveTests.ReadArch(form, "btFrec");
-                Ui.Pump(() => form.settBord.Get_DataTable().Rows[0]["Kupr"] is int);
                 form.SaveData(file);
                 saved = Rows(form);
                 form.Close();
